@@ -9,8 +9,8 @@ namespace ExtraSteps
     {
         private static readonly string[] PreviousSnagitVersions =
         {
-            "{4B41B2EC-8221-46AE-A787-AE8737506065}",
-            "{DEF9DFB5-AE3D-44E2-AEB9-52796F868A55}"
+            SnagitBA.Constants.ProductCode18,
+            SnagitBA.Constants.ProductCode18_0_1
         };
 
         private const string HklmUninstallRegKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\";

@@ -118,8 +118,7 @@ namespace SnagitBA
         public const string ProductCode = "{58E935EB-48D3-4E87-8A6A-12F226CC6C61}";
 
         /// <summary>
-        /// This code and ProductCode18 are also listed in the helper's codes to remove, so the two
-        /// lists must stay in step.
+        /// This code and ProductCode18 are the earlier releases that the helper removes.
         /// </summary>
         public const string ProductCode18_0_1 = "{DEF9DFB5-AE3D-44E2-AEB9-52796F868A55}";
 
