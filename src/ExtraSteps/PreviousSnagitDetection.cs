@@ -73,7 +73,7 @@ namespace ExtraSteps
                         StartInfo =
                         {
                             FileName = "msiexec.exe",
-                            Arguments = $"/X {productCode} /qn UPGRADINGPRODUCTCODE=" + SnagitBA.Constants.ProductCode,
+                            Arguments = $"/X {productCode} /qn {SnagitBA.Constants.UPGRADINGPRODUCTCODE}=" + SnagitBA.Constants.ProductCode,
                             UseShellExecute = false,
                             Verb = "runas"
                         }

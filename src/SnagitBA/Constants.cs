@@ -86,8 +86,7 @@ namespace SnagitBA
         public static string DotNetPackageId = "NetFx46Redist";
 
         /// <summary>
-        /// Property name given to msiexec when older releases are removed. The helper writes the
-        /// same text inline instead of using this constant.
+        /// Property name given to msiexec when older releases are removed.
         /// </summary>
         public const string UPGRADINGPRODUCTCODE = "UPGRADINGPRODUCTCODE";
 
