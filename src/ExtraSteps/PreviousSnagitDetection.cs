@@ -49,7 +49,7 @@ namespace ExtraSteps
                 using (var productKey = hklm.OpenSubKey(HklmUninstallRegKey + productCode))
                 {
                     // A key without an UninstallString value counts as not installed.
-                    if (productKey != null && productKey.GetValueNames().ToList().Contains("UninstallString"))
+                    if (productKey != null && productKey.GetValueNames().Contains("UninstallString"))
                     {
                         return true;
                     }
